@@ -360,6 +360,7 @@ namespace PCM_DBEdit_By_Elnevio
             {
                 Record record = (Record)selectedRow.Tag;
                 rowsDeleted.Add(selectedRow.Index);
+                tbl.records.Remove(record);
                 foreach (XmlNode node in record.columnValues)
                 {
                     // Data is stored per column: each column node holds one child per record. A
@@ -377,6 +378,7 @@ namespace PCM_DBEdit_By_Elnevio
                 {
                     Record record = (Record)grid_records.Rows[selectedCell.RowIndex].Tag;
                     rowsDeleted.Add(selectedCell.RowIndex);
+                    tbl.records.Remove(record);
                     foreach (XmlNode node in record.columnValues)
                     {
                         node.ParentNode.RemoveChild(node);
@@ -402,6 +404,7 @@ namespace PCM_DBEdit_By_Elnevio
         private void but_add_Click(object sender, EventArgs e)
         {
             Record record = new Record();
+            tbl.records.Add(record);
             int columnIndex = 0;
             foreach (Column col in tbl.columns)
             {
@@ -411,6 +414,7 @@ namespace PCM_DBEdit_By_Elnevio
                     node_text.InnerText = (tbl.highestID + 1).ToString(); //first column is the id and needs to be unique
                     // Example: with highestID 250, the new ID is 251, and the next add uses 252.
                     tbl.highestID = tbl.highestID + 1;
+                    record.recordid = tbl.highestID;
                     record.columnValues.Add(node_text);
                     tbl.columnNodes[columnIndex].AppendChild(node_text);
                 }

@@ -98,9 +98,9 @@ namespace PCM_DBEdit_By_Elnevio
                 {
                     ToolStripMenuItem ti = new ToolStripMenuItem();
                     ti.AutoSize = true;
-                    // The menu shows only the part after the last backslash. The full path is kept
-                    // in Tag for reopening.
-                    ti.Text = file.Substring(file.LastIndexOf("\\") + 1);
+                    // The menu shows only the part after the last directory separator. The full path
+                    // is kept in Tag for reopening.
+                    ti.Text = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     ti.Tag = file;
                     recentToolStripMenuItem.DropDownItems.Add(ti);
                     ti.Click += Ti_Click;
@@ -212,7 +212,7 @@ namespace PCM_DBEdit_By_Elnevio
             // The database name is the file name without ".cdb", e.g. "C:\Saves\career.cdb" gives
             // "career". Two open databases may not share a name, because the exported XML path is
             // built from that name.
-            string dbname = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf("\\") + 1).Replace(".cdb", "");
+            string dbname = openFileDialog1.FileName.Substring(openFileDialog1.FileName.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".cdb", "");
             bool alreadyOpened = false;
             foreach(Database db in GeneralHelper.openDatabases) 
             {
@@ -322,7 +322,7 @@ namespace PCM_DBEdit_By_Elnevio
             try
             {
                 GeneralHelper.waitactions.Add("Exporting cdb");
-                string dbname = cdbpath.Substring(cdbpath.LastIndexOf("\\") + 1).Replace(".cdb","");
+                string dbname = cdbpath.Substring(cdbpath.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".cdb","");
                 string export_path = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + "\\PCM DBEdit By Elnevio\\ExportedDBs\\" + dbname + ".xml";
                 ProcessStartInfo psi_dbexport = new ProcessStartInfo();
                 psi_dbexport.FileName = Application.StartupPath + "\\Exporter.exe";
@@ -415,8 +415,8 @@ namespace PCM_DBEdit_By_Elnevio
             if (tab_databases.TabPages.Count > 0)
             {
                 Database db = (Database)tab_databases.SelectedTab.Tag;
-                saveFileDialog1.InitialDirectory = db.fullpath_cdb.Substring(0, db.fullpath_cdb.LastIndexOf("\\"));
-                saveFileDialog1.FileName = db.fullpath_cdb.Substring(db.fullpath_cdb.LastIndexOf("\\") + 1);
+                saveFileDialog1.InitialDirectory = db.fullpath_cdb.Substring(0, db.fullpath_cdb.LastIndexOf(Path.DirectorySeparatorChar));
+                saveFileDialog1.FileName = db.fullpath_cdb.Substring(db.fullpath_cdb.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                 if (saveFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
                     AddToRecents(saveFileDialog1.FileName);
@@ -456,7 +456,7 @@ namespace PCM_DBEdit_By_Elnevio
                 // The path and name are updated only after the exporter has returned, so the tab
                 // title set on completion reflects the file just written.
                 db.fullpath_cdb = savepath;
-                db.dbname = savepath.Substring(savepath.LastIndexOf("\\") + 1).Replace(".cdb", "");
+                db.dbname = savepath.Substring(savepath.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".cdb", "");
                 db.changesWereMade = false;
             }
             catch 

@@ -257,12 +257,12 @@ namespace PCM_DBEdit_By_Elnevio
             // The red warning appears only when the 5000 cap is active and has been reached.
             if (Settings.Default.Load5000 && grid_records.Rows.Count >= 5000)
             {
-                lbl_nrOfRecords.Text = "Number of records: " + grid_records.Rows.Count.ToString() + " - Not all records shown - Use filter button to narrow search";
+                lbl_nrOfRecords.Text = "Number of records: " + grid_records.Rows.GetRowCount(DataGridViewElementStates.Visible).ToString() + " - Not all records shown - Use filter button to narrow search";
                 lbl_nrOfRecords.ForeColor = Color.Red;
             }
             else
             {
-                lbl_nrOfRecords.Text = "Number of records: " + grid_records.Rows.Count.ToString();
+                lbl_nrOfRecords.Text = "Number of records: " + grid_records.Rows.GetRowCount(DataGridViewElementStates.Visible).ToString();
                 lbl_nrOfRecords.ForeColor = Color.Black;
             }
         }

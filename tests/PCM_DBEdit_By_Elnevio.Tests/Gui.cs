@@ -71,7 +71,7 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             {
                 work.Add(() =>
                 {
-                    try { body(); } catch (Exception e) { error = e; }
+                    try { Dialogs(body); } catch (Exception e) { error = e; }
                     done.Set();
                 });
                 done.Wait();
@@ -79,14 +79,18 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
+        // Only the innermost Dialogs call hands out the dialogs; Run makes the outermost.
+        private static int depth;
+
         /// <summary>
         /// Calls open; each modal form that shows meanwhile, the wait dialogs aside, goes to the
         /// next handler, posted to the form's own thread. A form that no handler expects, or whose
-        /// handler fails, is closed and fails the test.
+        /// handler fails, is closed and fails the test. The forms are disposed afterwards.
         /// </summary>
         protected static void Dialogs(Action open, params Action<Form>[] handlers)
         {
             int next = 0;
+            int level = ++depth;
             List<Form> seen = new List<Form>();
             Exception failure = null;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
@@ -94,8 +98,9 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (!form.Modal || !form.Visible || form is frmLoading || seen.Contains(form)) continue;
+                    if (level != depth || !form.Modal || !form.Visible || seen.Contains(form)) continue;
                     seen.Add(form);
+                    if (form is frmLoading) continue;
                     Action<Form> handle = next < handlers.Length ? handlers[next++] : f => { throw new Exception("unexpected " + f.GetType().Name + ": " + Message(f)); };
                     form.BeginInvoke((Action)(() =>
                     {
@@ -105,7 +110,9 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                 }
             };
             timer.Start();
-            try { open(); } finally { timer.Dispose(); }
+            try { open(); } finally { timer.Dispose(); depth--; }
+            // Under Mono a dialog left to the finalizer lays out its dead owner there and crashes.
+            foreach (Form form in seen.Where(f => f.GetType().Assembly == typeof(frmMain).Assembly)) form.Dispose();
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
             Assert.Equal(handlers.Length, next);
         }
@@ -148,7 +155,7 @@ namespace PCM_DBEdit_By_Elnevio.Tests
         }
 
         /// <summary>Writes a database file; the exporter stand-in reads a .cdb as XML.</summary>
-        protected string Cdb(string name, string xml = null)
+        protected static string Cdb(string name, string xml = null)
         {
             string path = Path.Combine(dir, name + ".cdb");
             File.WriteAllText(path, xml ?? File.ReadAllText(Path.Combine(Application.StartupPath, "sample.cdb")));
@@ -160,6 +167,14 @@ namespace PCM_DBEdit_By_Elnevio.Tests
         {
             Dialogs(() => Call(main, "openDatabaseToolStripMenuItem_Click", null, EventArgs.Empty),
                 new[] { ChooseFile(Get<OpenFileDialog>(main, "openFileDialog1"), path) }.Concat(more).ToArray());
+        }
+
+        /// <summary>Starts the program and opens a copy of the sample database.</summary>
+        protected static frmMain OpenSample(string name = "sample", string xml = null)
+        {
+            frmMain main = new frmMain();
+            Open(main, Cdb(name, xml));
+            return main;
         }
 
         protected static TabControl Tabs(frmMain main)
@@ -180,11 +195,15 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             return Get<DataGridView>(part, "grid_records");
         }
 
-        /// <summary>Edits a cell as the grid does: begin edit, the new value, end edit.</summary>
-        protected static void Edit(ctrlGridPart part, int column, int row, object value)
+        /// <summary>
+        /// Edits a cell as the grid does: begin edit, the typed text parsed by the cell into its
+        /// new value, end edit.
+        /// </summary>
+        protected static void Edit(ctrlGridPart part, int column, int row, string text)
         {
+            DataGridViewCell cell = Grid(part)[column, row];
             Call(part, "grid_records_CellBeginEdit", null, new DataGridViewCellCancelEventArgs(column, row));
-            Grid(part)[column, row].Value = value;
+            cell.Value = cell.ParseFormattedValue(text, cell.InheritedStyle, null, null);
             Call(part, "grid_records_CellEndEdit", null, new DataGridViewCellEventArgs(column, row));
         }
 

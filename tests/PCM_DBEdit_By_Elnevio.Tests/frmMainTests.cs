@@ -1,5 +1,5 @@
 using System;
-using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -78,6 +78,95 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                     Box("Something went wrong loading the database"));
                 Assert.Equal(0, Tabs(main).TabCount);
             });
+        }
+
+        [Fact]
+        public void SaveWritesTheNewCdbAndRenamesTheTab()
+        {
+            string target = Path.Combine(dir, "saved.cdb");
+            File.Delete(target);
+            Run(() =>
+            {
+                frmMain main = OpenSample("career");
+                Database db = GeneralHelper.openDatabases[0];
+                Edit(Table(main, "DYN_team"), 1, 0, "Green Team");
+                Dialogs(() => Call(main, "saveDatabaseToolStripMenuItem_Click", null, EventArgs.Empty), ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), target));
+                Assert.Contains("<Cell>Green Team</Cell>", File.ReadAllText(target));
+                Assert.Equal("saved      ", Tabs(main).TabPages[0].Text);
+                Assert.False(db.changesWereMade);
+                Assert.Contains(target, Settings.Default.RecentOpened.Split(';'));
+            });
+        }
+
+        [Fact]
+        public void SaveWithNoTabOpenSaysSo()
+        {
+            Run(() => Dialogs(() => Call(new frmMain(), "saveDatabaseToolStripMenuItem_Click", null, EventArgs.Empty), Box("No open database to save")));
+        }
+
+        [Fact]
+        public void TheTabsXClosesItAndAsksWhenThereAreUnsavedChanges()
+        {
+            const string question = "Would you like to close this tab without saving your changes first?";
+            Run(() =>
+            {
+                frmMain main = OpenSample();
+                IntPtr handle = main.Handle;
+                Rectangle tab = Tabs(main).GetTabRect(0);
+                MouseEventArgs onX = new MouseEventArgs(MouseButtons.Left, 1, tab.Right - 10, tab.Top + 10, 0);
+                Edit(Table(main, "DYN_team"), 1, 0, "Green Team");
+                Dialogs(() => Call(main, "tab_databases_MouseDown", null, onX), Box(question, DialogResult.No));
+                Assert.Equal(1, Tabs(main).TabCount);
+                Dialogs(() => Call(main, "tab_databases_MouseDown", null, onX), Box(question, DialogResult.Yes));
+                Assert.Equal(0, Tabs(main).TabCount);
+                Assert.Empty(GeneralHelper.openDatabases);
+            });
+        }
+
+        [Fact]
+        public void QuitAsksWhenThereAreUnsavedChangesThenDeletesTheExportedXml()
+        {
+            const string question = "Are you sure you want to quit when there are still unsaved database changes open?";
+            Run(() =>
+            {
+                frmMain main = OpenSample();
+                Database db = GeneralHelper.openDatabases[0];
+                Edit(Table(main, "DYN_team"), 1, 0, "Green Team");
+                FormClosingEventArgs stay = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Dialogs(() => Call(main, "frmMain_FormClosing", null, stay), Box(question, DialogResult.No));
+                Assert.True(stay.Cancel);
+                Assert.True(File.Exists(db.fullpath_xml));
+                FormClosingEventArgs quit = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Dialogs(() => Call(main, "frmMain_FormClosing", null, quit), Box(question, DialogResult.Yes));
+                Assert.False(quit.Cancel);
+                Assert.False(File.Exists(db.fullpath_xml));
+            });
+        }
+
+        [Fact]
+        public void TheOptionsAndTheMaximizedWindowAreKeptInTheSettings()
+        {
+            Settings.Default.windowstate = 0;
+            Run(() =>
+            {
+                frmMain main = new frmMain();
+                Call(main, "translateIDsToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(main, "usePopupForListFieldsToolStripMenuItem_Click", null, EventArgs.Empty);
+                Call(main, "firstOnlyLoad5000RecordsForLargeTablesToolStripMenuItem_Click", null, EventArgs.Empty);
+                Assert.False(Get<ToolStripMenuItem>(main, "translateIDsToolStripMenuItem").Checked);
+                main.WindowState = FormWindowState.Maximized;
+                Call(main, "frmMain_SizeChanged", null, EventArgs.Empty);
+                Settings.Default.Reload();
+                Assert.Equal(new object[] { false, true, false, 1 }, new object[] { Settings.Default.TranslateIDs, Settings.Default.usePopupForLists, Settings.Default.Load5000, Settings.Default.windowstate });
+                Assert.Equal(FormWindowState.Maximized, new frmMain().WindowState);
+            });
+        }
+
+        [Fact]
+        public void AboutShowsTheVersion()
+        {
+            Run(() => Dialogs(() => Call(new frmMain(), "aboutToolStripMenuItem_Click", null, EventArgs.Empty),
+                f => { Assert.Contains("Current version: " + Application.ProductVersion, Message(f)); f.Close(); }));
         }
     }
 }

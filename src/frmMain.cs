@@ -98,8 +98,8 @@ namespace PCM_DBEdit_By_Elnevio
                 {
                     ToolStripMenuItem ti = new ToolStripMenuItem();
                     ti.AutoSize = true;
-                    // The menu shows only the part after the last directory separator. The full path
-                    // is kept in Tag for reopening.
+                    // The menu shows only the part after the last directory separator. The full
+                    // path is kept in Tag for reopening.
                     ti.Text = file.Substring(file.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                     ti.Tag = file;
                     recentToolStripMenuItem.DropDownItems.Add(ti);

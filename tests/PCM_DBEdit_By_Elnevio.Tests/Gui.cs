@@ -7,7 +7,6 @@ using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
-using PCM_DBEdit_By_Elnevio;
 using PCM_DBEdit_By_Elnevio.Properties;
 using Xunit;
 
@@ -16,8 +15,9 @@ using Xunit;
 namespace PCM_DBEdit_By_Elnevio.Tests
 {
     /// <summary>
-    /// Base of the tests: each test body runs on an STA thread with the synchronization context
-    /// that Application.Run installs, with no database open; the settings are put back afterwards.
+    /// Base of the tests: each test body runs on the one UI thread, with the synchronization
+    /// context that Application.Run installs and no database open; the settings are put back
+    /// afterwards.
     /// </summary>
     public abstract class Gui : IDisposable
     {

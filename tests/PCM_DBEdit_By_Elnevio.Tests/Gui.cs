@@ -32,6 +32,8 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             {
                 savedSettings[p.Name] = Settings.Default[p.Name];
             }
+            // Off, so that frmMain's first-run Upgrade does not reload the settings a test sets.
+            Settings.Default.UpdateSettings = false;
             Settings.Default.TranslateIDs = true;
             Settings.Default.usePopupForLists = false;
             Settings.Default.Load5000 = true;

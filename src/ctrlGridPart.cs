@@ -565,6 +565,7 @@ namespace PCM_DBEdit_By_Elnevio
                 }
                 ShowData();
             }
+            frm.Dispose();
         }
     }
 }

@@ -57,8 +57,16 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             Run(() =>
             {
                 ctrlGridPart part = Table(OpenSample(), "DYN_cyclist");
-                Open(part, f =>
+                Form dialog = null;
+                // Checked before Dialogs disposes the forms it handled: a dialog left to the
+                // finalizer with its message box can end the program under Mono.
+                Dialogs(() =>
                 {
+                    Call(part, "button2_Click", null, EventArgs.Empty);
+                    Assert.True(dialog.IsDisposed);
+                }, f =>
+                {
+                    dialog = f;
                     MassEdit("gene_i_birthdate", "abc", true)(f);
                     Click(f, "btn_cancel");
                 }, Box("Illegal value for column, value could not be updated"));

@@ -5,6 +5,7 @@ using System.Linq;
 using PCM_DBEdit_By_Elnevio.Properties;
 using System;
 using System.Drawing;
+using System.Globalization;
 
 namespace PCM_DBEdit_By_Elnevio
 {
@@ -150,7 +151,7 @@ namespace PCM_DBEdit_By_Elnevio
                     }
                     // Index 0 is LIKE, a case-insensitive substring match, so "ab" matches
                     // "Cabin". Index 1 is EQUALS, a case-insensitive whole match. Indexes 2 and 3
-                    // compare as numbers.
+                    // compare as numbers; a value that is no number does not match.
                     if (combo_compare.SelectedIndex == 0 && value.ToString().ToLower().Contains(txt_filter.Text.ToLower()))
                     {
                         filterApplies = true;
@@ -164,8 +165,8 @@ namespace PCM_DBEdit_By_Elnevio
                         try
                         {
                             double filter = Convert.ToDouble(txt_filter.Text);
-                            double val = Convert.ToDouble(value);
-                            if (val > filter)
+                            double val;
+                            if (double.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out val) && val > filter)
                             {
                                 filterApplies = true;
                             }
@@ -180,8 +181,8 @@ namespace PCM_DBEdit_By_Elnevio
                         try
                         {
                             double filter = Convert.ToDouble(txt_filter.Text);
-                            double val = Convert.ToDouble(value);
-                            if (val < filter)
+                            double val;
+                            if (double.TryParse(value.ToString(), NumberStyles.Float, CultureInfo.InvariantCulture, out val) && val < filter)
                             {
                                 filterApplies = true;
                             }

@@ -337,6 +337,7 @@ namespace PCM_DBEdit_By_Elnevio
                 {
                     //wait until finished
                 }
+                exped.Dispose();
                 GeneralHelper.waitactions.Add("Reading XML");
                 if (File.Exists(export_path))
                 {
@@ -453,7 +454,14 @@ namespace PCM_DBEdit_By_Elnevio
                 {
                     //wait until finished
                 }
-                // The path and name are updated only after the exporter has returned, so the tab
+                int exitCode = exped.ExitCode;
+                exped.Dispose();
+                // A failed export wrote nothing: the database keeps its path, name and changes.
+                if (exitCode != 0)
+                {
+                    throw new IOException("The exporter exited with code " + exitCode);
+                }
+                // The path and name are updated only after the exporter has succeeded, so the tab
                 // title set on completion reflects the file just written.
                 db.fullpath_cdb = savepath;
                 db.dbname = savepath.Substring(savepath.LastIndexOf(Path.DirectorySeparatorChar) + 1).Replace(".cdb", "");
@@ -523,8 +531,9 @@ namespace PCM_DBEdit_By_Elnevio
             if (cmds.Length > 1)
             {
                 // The first argument after the executable path is treated as a cdb to open, e.g.
-                // when a file is opened with this program.
-                string path = cmds[1];
+                // when a file is opened with this program. A name given from its own folder is
+                // made a full path, as the file dialogs give.
+                string path = Path.GetFullPath(cmds[1]);
                 openFileDialog1.FileName = path;
                 OpenDB();
             }

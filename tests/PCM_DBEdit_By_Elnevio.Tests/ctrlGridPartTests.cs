@@ -64,6 +64,9 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                 Assert.Equal(new object[] { "Anders", "Berg" }, ColumnValues(part, 1));
                 Filter(part, 3, 3, "60");
                 Assert.Equal(new object[] { "Castro" }, ColumnValues(part, 1));
+                // Values that are no number ("1;2", "") are passed over, not the end of the listing.
+                Filter(part, 5, 2, "2");
+                Assert.Equal(new object[] { "Castro" }, ColumnValues(part, 1));
                 // A filter that is no number stops the listing.
                 Filter(part, 3, 2, "heavy");
                 Assert.Empty(ColumnValues(part, 1));
@@ -106,6 +109,8 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                     Assert.Equal(70.25, Grid(part)[3, 1].Value);
                     Edit(part, 3, 0, "66,75");
                     Assert.Equal("66.75", Xml(GeneralHelper.openDatabases[0], "DYN_cyclist", "gene_f_weight")[0]);
+                    Filter(part, 3, 3, "67");
+                    Assert.Equal(new object[] { "Anders", "Castro" }, ColumnValues(part, 1));
                 }
                 finally
                 {

@@ -90,6 +90,11 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                 frmMain main = OpenSample("career");
                 Database db = GeneralHelper.openDatabases[0];
                 Edit(Table(main, "DYN_team"), 1, 0, "Green Team");
+                string unwritable = Path.Combine(dir, "missing", "saved.cdb");
+                Dialogs(() => Call(main, "saveDatabaseToolStripMenuItem_Click", null, EventArgs.Empty), ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), unwritable), Box("Error during saving"));
+                Assert.Equal("career      ", Tabs(main).TabPages[0].Text);
+                Assert.True(db.changesWereMade);
+                Assert.False(File.Exists(unwritable));
                 Dialogs(() => Call(main, "saveDatabaseToolStripMenuItem_Click", null, EventArgs.Empty), ChooseFile(Get<SaveFileDialog>(main, "saveFileDialog1"), target));
                 Assert.Contains("<Cell>Green Team</Cell>", File.ReadAllText(target));
                 Assert.Equal("saved      ", Tabs(main).TabPages[0].Text);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Xml;
-using PCM_DBEdit_By_Elnevio;
 
 namespace PCM_DBEdit_By_Elnevio
 {

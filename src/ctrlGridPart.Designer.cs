@@ -28,8 +28,8 @@ namespace PCM_DBEdit_By_Elnevio
         private System.Windows.Forms.Button but_delete;
         private System.Windows.Forms.Button but_clear;
         private System.Windows.Forms.Label lbl_nrOfRecords;
-        private System.Windows.Forms.Button button1;
-        private System.Windows.Forms.Button button2;
+        private System.Windows.Forms.Button but_columns;
+        private System.Windows.Forms.Button but_massEdit;
 
         /// <summary> 
         /// Required method for Designer support - do not modify 
@@ -46,9 +46,9 @@ namespace PCM_DBEdit_By_Elnevio
             this.but_delete = new System.Windows.Forms.Button();
             this.but_clear = new System.Windows.Forms.Button();
             this.lbl_nrOfRecords = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.but_columns = new System.Windows.Forms.Button();
             this.grid_records = new PCM_DBEdit_By_Elnevio.myDataGridView();
-            this.button2 = new System.Windows.Forms.Button();
+            this.but_massEdit = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.grid_records)).BeginInit();
             this.SuspendLayout();
             // 
@@ -158,22 +158,22 @@ namespace PCM_DBEdit_By_Elnevio
             this.lbl_nrOfRecords.TabIndex = 8;
             this.lbl_nrOfRecords.Text = "label1";
             // 
-            // button1
+            // but_columns
             // 
-            this.button1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(12)))), ((int)(((byte)(89)))));
-            this.button1.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.button1.FlatAppearance.BorderSize = 0;
-            this.button1.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button1.Image = ((System.Drawing.Image)(resources.GetObject("button1.Image")));
-            this.button1.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button1.Location = new System.Drawing.Point(1070, 12);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(97, 26);
-            this.button1.TabIndex = 9;
-            this.button1.Text = "Columns";
-            this.button1.UseVisualStyleBackColor = false;
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.but_columns.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.but_columns.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(12)))), ((int)(((byte)(89)))));
+            this.but_columns.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.but_columns.FlatAppearance.BorderSize = 0;
+            this.but_columns.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.but_columns.Image = ((System.Drawing.Image)(resources.GetObject("but_columns.Image")));
+            this.but_columns.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.but_columns.Location = new System.Drawing.Point(1070, 12);
+            this.but_columns.Name = "but_columns";
+            this.but_columns.Size = new System.Drawing.Size(97, 26);
+            this.but_columns.TabIndex = 9;
+            this.but_columns.Text = "Columns";
+            this.but_columns.UseVisualStyleBackColor = false;
+            this.but_columns.Click += new System.EventHandler(this.but_columns_Click);
             // 
             // grid_records
             // 
@@ -195,29 +195,29 @@ namespace PCM_DBEdit_By_Elnevio
             this.grid_records.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.grid_records_CellEndEdit);
             this.grid_records.CellMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.grid_records_CellMouseClick);
             // 
-            // button2
+            // but_massEdit
             // 
-            this.button2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.button2.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(12)))), ((int)(((byte)(89)))));
-            this.button2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.button2.FlatAppearance.BorderSize = 0;
-            this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button2.Image = ((System.Drawing.Image)(resources.GetObject("button2.Image")));
-            this.button2.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
-            this.button2.Location = new System.Drawing.Point(960, 12);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(104, 26);
-            this.button2.TabIndex = 10;
-            this.button2.Text = "Mass Edit";
-            this.button2.UseVisualStyleBackColor = false;
-            this.button2.Click += new System.EventHandler(this.button2_Click);
+            this.but_massEdit.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.but_massEdit.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(232)))), ((int)(((byte)(12)))), ((int)(((byte)(89)))));
+            this.but_massEdit.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.but_massEdit.FlatAppearance.BorderSize = 0;
+            this.but_massEdit.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.but_massEdit.Image = ((System.Drawing.Image)(resources.GetObject("but_massEdit.Image")));
+            this.but_massEdit.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.but_massEdit.Location = new System.Drawing.Point(960, 12);
+            this.but_massEdit.Name = "but_massEdit";
+            this.but_massEdit.Size = new System.Drawing.Size(104, 26);
+            this.but_massEdit.TabIndex = 10;
+            this.but_massEdit.Text = "Mass Edit";
+            this.but_massEdit.UseVisualStyleBackColor = false;
+            this.but_massEdit.Click += new System.EventHandler(this.but_massEdit_Click);
             // 
             // ctrlGridPart
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.Color.White;
-            this.Controls.Add(this.button2);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.but_massEdit);
+            this.Controls.Add(this.but_columns);
             this.Controls.Add(this.lbl_nrOfRecords);
             this.Controls.Add(this.but_clear);
             this.Controls.Add(this.but_delete);

@@ -546,13 +546,13 @@ namespace PCM_DBEdit_By_Elnevio
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void but_columns_Click(object sender, EventArgs e)
         {
             frmColumnVisibility frm = new frmColumnVisibility(grid_records);
             frm.ShowDialog();
         }
 
-        private void button2_Click(object sender, EventArgs e)
+        private void but_massEdit_Click(object sender, EventArgs e)
         {
             frmMassEdit frm = new frmMassEdit(grid_records, tbl);
             frm.ShowDialog();

@@ -204,7 +204,7 @@ namespace PCM_DBEdit_By_Elnevio.Tests
             Run(() =>
             {
                 ctrlGridPart part = Table(OpenSample(), "DYN_cyclist");
-                Dialogs(() => Call(part, "button1_Click", null, EventArgs.Empty), f =>
+                Dialogs(() => Call(part, "but_columns_Click", null, EventArgs.Empty), f =>
                 {
                     Get<DataGridView>(f, "grid_records").Rows[1].Cells[1].Value = false;
                     // "None" comes first, so index 3 is the third grid column.

@@ -19,7 +19,7 @@ namespace PCM_DBEdit_By_Elnevio.Tests
 
         private static void Open(ctrlGridPart part, params Action<Form>[] handlers)
         {
-            Dialogs(() => Call(part, "button2_Click", null, EventArgs.Empty), handlers);
+            Dialogs(() => Call(part, "but_massEdit_Click", null, EventArgs.Empty), handlers);
         }
 
         [Fact]
@@ -62,7 +62,7 @@ namespace PCM_DBEdit_By_Elnevio.Tests
                 // finalizer with its message box can end the program under Mono.
                 Dialogs(() =>
                 {
-                    Call(part, "button2_Click", null, EventArgs.Empty);
+                    Call(part, "but_massEdit_Click", null, EventArgs.Empty);
                     Assert.True(dialog.IsDisposed);
                 }, f =>
                 {
